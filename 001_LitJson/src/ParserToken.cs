@@ -1,0 +1,35 @@
+using System;
+
+namespace LitJson {
+	/// <summary>
+	/// Values start above every char code, so characters can double as tokens.
+	/// </summary>
+	internal enum ParserToken {
+		// Lexer tokens
+		// char.MaxValue + 1
+		None  = 65536,
+		Number,
+		True,
+		False,
+		Null,
+		CharSeq,
+		Char,
+		Text,
+
+		// Parser Tokens
+		Object,
+		ObjectPrime,
+		Pair,
+		PairRest,
+		Array,
+		ArrayPrime,
+		Value,
+		ValueRest,
+		String,
+
+		// End of input
+		End,
+		// The empty rule
+		Epsilon
+	}
+}
