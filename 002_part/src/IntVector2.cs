@@ -1,0 +1,8 @@
+namespace RalteNex
+{
+	public struct IntVector2
+	{
+		public int x;
+		public int y;
+	}
+}

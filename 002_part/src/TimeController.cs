@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class TimeController
+{
+    public float dt
+    {
+        get { return Time.deltaTime; }
+    }
+}
