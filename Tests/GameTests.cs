@@ -110,8 +110,8 @@ public class GameTests
         Assert.Equal("", Logged(() => second.AddComponent<StatisticsManager>()));
         Assert.False(second);
         Assert.Same(first.GetComponent<StatisticsManager>(), StatisticsManager.current);
-        Assert.Equal("Flurry LogEvent CrossPromoShown version=3 banner=sale\nFlurry LogEvent Level level=w1\n",
-            Logged(() => { StatisticsManager.current.LogBannerShow(3, "sale"); StatisticsManager.current.LogLevelWin("w1"); }));
+        Assert.Equal("Flurry LogEvent CrossPromoShown version=3 banner=sale\nFlurry LogEvent Level level=w1\nFlurry LogEvent LevelWin level=w1\n",
+            Logged(() => { StatisticsManager.current.LogBannerShow(3, "sale"); StatisticsManager.current.LogLevelStart("w1"); StatisticsManager.current.LogLevelWin("w1"); }));
         Logged(() => UnityEngine.Object.Destroy(first));
     }
 

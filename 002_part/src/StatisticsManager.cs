@@ -68,12 +68,8 @@ public sealed class StatisticsManager : GlobalSingletonBehaviour<StatisticsManag
 		RalteNex.Flurry.FlurryManager.current.LogEvent("Level", "level", name);
 	}
 
-	/// <summary>
-	/// Logs the same event and parameters as LogLevelStart, so starts and wins cannot be told
-	/// apart.
-	/// </summary>
 	public void LogLevelWin(string name)
 	{
-		RalteNex.Flurry.FlurryManager.current.LogEvent("Level", "level", name);
+		RalteNex.Flurry.FlurryManager.current.LogEvent("LevelWin", "level", name);
 	}
 }
