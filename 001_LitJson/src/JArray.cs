@@ -100,11 +100,11 @@ namespace LitJson {
 
         #region IEnumerable Methods
         IEnumerator<JValue> IEnumerable<JValue>.GetEnumerator() {
-            return (IEnumerator<JValue>)_value.GetEnumerator();
+            return _value.GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator() {
-            return (IEnumerator)_value.GetEnumerator();
+            return _value.GetEnumerator();
         }
         #endregion
     }

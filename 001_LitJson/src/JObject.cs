@@ -104,11 +104,11 @@ namespace LitJson {
 
         #region IEnumerable Methods
         IEnumerator<KeyValuePair<string, JValue>> IEnumerable<KeyValuePair<string, JValue>>.GetEnumerator() {
-            return (IEnumerator<KeyValuePair<string, JValue>>)_value.GetEnumerator();
+            return _value.GetEnumerator();
         }
 
         IEnumerator IEnumerable.GetEnumerator() {
-            return (IEnumerator)_value.GetEnumerator();
+            return _value.GetEnumerator();
         }
         #endregion
     }

@@ -6,8 +6,7 @@ namespace LitJson {
 	/// </summary>
 	internal enum ParserToken {
 		// Lexer tokens
-		// char.MaxValue + 1
-		None  = 65536,
+		None  = char.MaxValue + 1,
 		Number,
 		True,
 		False,
